@@ -8,6 +8,9 @@ namespace Varwin.Types.LegoGear16Teeth2_4c4858c170334f9e900cde0689c3c67b
 {
     public class LegoGear16Teeth2Wrapper : Wrapper
     {
+        public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        public readonly LegoGear16Teeth2 LegoGear16Teeth2_0;
+
         public LegoGear16Teeth2Wrapper(GameObject gameObject) : base(gameObject)
         {
             // The descriptor must be on this same GameObject, or the next line fails on null.

@@ -9,6 +9,9 @@ namespace Varwin.Types.LegoBulldozerBucket1_a09595dcb6fe40a382e0addfbffd1783
     /// </summary>
     public partial class LegoBulldozerBucket1Wrapper : Varwin.Wrapper
     {
+        public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        public readonly LegoBulldozerBucket1 LegoBulldozerBucket1_0;
+
         /// <summary>
         /// Throws if the object has no VarwinObjectDescriptor, since the descriptor is dereferenced
         /// without a check.

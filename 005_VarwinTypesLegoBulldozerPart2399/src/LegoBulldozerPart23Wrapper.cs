@@ -6,6 +6,9 @@ namespace Varwin.Types.LegoBulldozerPart23_990bc2a4f14342f9bc05c49251ada38d
 {
 	public partial class LegoBulldozerPart23Wrapper : Wrapper
 	{
+		public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+		public readonly LegoBulldozerPart23 LegoBulldozerPart23_0;
+
 		public LegoBulldozerPart23Wrapper(GameObject gameObject) : base(gameObject)
 		{
 			VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();

@@ -9,6 +9,9 @@ namespace Varwin.Types.Bulldozer3_2d901859801040ecbec4cac09faac678
 {
     public partial class Bulldozer3Wrapper : Wrapper
     {
+        public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        public readonly Bulldozer3 Bulldozer3_0;
+
         public Bulldozer3Wrapper(GameObject gameObject) : base(gameObject)
         {
             // Assumes the descriptor is on this same GameObject; otherwise the next line throws.

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CenterOfMassTweaker : MonoBehaviour
 {
+    [SerializeField] private Rigidbody _rigidbody;
+    [SerializeField] private Transform _centerOfMass;
+
     void Awake()
     {
         // centerOfMass is in the body's local space, so this only matches the marker if it is a

@@ -18,6 +18,10 @@ namespace Varwin.Types.LegoBulldozerPart33_57a7d01ee5b9460ab4b626b9d7f67a19 {
     
     public partial class LegoBulldozerPart33Wrapper : Wrapper {
         
+        public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+        
+        public readonly LegoBulldozerPart33 LegoBulldozerPart33_0;
+        
         public LegoBulldozerPart33Wrapper(GameObject gameObject) : 
                 base(gameObject) {
             // Null if the object has no VarwinObjectDescriptor, which makes the next line throw.

@@ -7,6 +7,9 @@ namespace Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110
 {
 	public partial class LegoBulldozerCaterpillarWrapper : global::Varwin.Wrapper
 	{
+		public readonly global::Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
+		public readonly global::Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110.LegoBulldozerCaterpillar LegoBulldozerCaterpillar_0;
+
 		public LegoBulldozerCaterpillarWrapper(GameObject gameObject) : base(gameObject)
 		{
 			// The descriptor must sit on this same game object; if it is missing, the next line

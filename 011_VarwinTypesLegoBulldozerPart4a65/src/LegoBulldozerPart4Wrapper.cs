@@ -7,6 +7,9 @@ namespace Varwin.Types.LegoBulldozerPart4_a65b4fb6d85641f39b3c9d4f4bd06855
 {
 	public partial class LegoBulldozerPart4Wrapper : Wrapper
 	{
+		public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
+		public readonly LegoBulldozerPart4 LegoBulldozerPart4_0;
+
 		public LegoBulldozerPart4Wrapper(GameObject gameObject) : base(gameObject)
 		{
 			VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();

@@ -2,6 +2,8 @@ namespace Varwin.Types.LegoBulldozerPart13_830a4dc5cac040bfbc44d7ed71bebe1e
 {
 	public class LegoBulldozerPart13Wrapper : Varwin.Wrapper
 	{
+		public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
+
 		/// <summary>
 		/// Null until the constructor assigns it.
 		/// </summary>

@@ -23,10 +23,8 @@ namespace Varwin
     /// Scene logic for an assembly step: counts a finished model and swaps scene objects once both
     /// connection checks pass.
     /// </summary>
-    public class LogicOfScene312 : SceneLogic
+    public partial class LogicOfScene312 : SceneLogic
     {
-        private SceneLogic.LogicVariable Kakoi_rezhim;
-        private SceneLogic.LogicVariable Kolichestvo_sobrannikh_modelei;
         private IEnumerator OnConnectHandler3(Wrapper point, Wrapper sender)
         {
             IBlocklyLogger blockly__ = BlocklyLogger.EnterScope("D(}$`[5|F}w8|#ZCbRRa");

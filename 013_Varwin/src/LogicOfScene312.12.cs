@@ -7,12 +7,12 @@ namespace Varwin
 {
 	public partial class LogicOfScene312 : SceneLogic
 	{
-		private IEnumerator ce()
+		private IEnumerator StartupRoutine1()
 		{
 			var logger = BlocklyLogger.EnterScope("iGKj,M7%#6njR]3veeDg");
 			logger.Log("BPb|=}saU,7nDIER*MXR");
 			logger.Log("SF0))(zEb[2F!#(Gj92b");
-			// The timer and the counter start from zero so that cf and ch count from a clean
+			// The timer and the counter start from zero so that StartupRoutine2 and StartupRoutine4 count from a clean
 			// state.
 			Taimer.Value = 0;
 			logger.Log("(`t^n9a1d{V/Z%g]KkR7");
@@ -25,7 +25,7 @@ namespace Varwin
 			yield return null;
 		}
 		
-		private IEnumerator cf()
+		private IEnumerator StartupRoutine2()
 		{
 			var logger = BlocklyLogger.EnterScope("KdhpThUeS|pm|NH]*U.7");
 			logger.Log("fuItq::}):oCQH/f%P|*");
@@ -37,7 +37,7 @@ namespace Varwin
 				yield return StartCoroutine(((dynamic)Collection.Get(123)).Text(Kolichestvo_sobrannikh_modelei.Value.ToString()));
 				logger.Log("eIF(,k*d_9!]#V{?Zk$*");
 				// Count of 28 or more assembled models is the target; at that point the assembled
-				// flag is raised, which ch consumes on its next pass.
+				// flag is raised, which StartupRoutine4 consumes on its next pass.
 				if (VCompare.NotEmpty(VCompare.GreaterOrEquals(Kolichestvo_sobrannikh_modelei.Value, 28)))
 				{
 					logger.Log("_DO#XG1uiW7miTyHy]aF");
@@ -65,7 +65,7 @@ namespace Varwin
 			yield return null;
 		}
 		
-		private IEnumerator cg()
+		private IEnumerator StartupRoutine3()
 		{
 			var logger = BlocklyLogger.EnterScope("!%Y|XjN/H5(kJMai4h4I");
 			logger.Log("pLM0Ge2nG3+UdQrI!8|-");
@@ -83,7 +83,7 @@ namespace Varwin
 			yield return null;
 		}
 		
-		private IEnumerator ch()
+		private IEnumerator StartupRoutine4()
 		{
 			var logger = BlocklyLogger.EnterScope("*kTS|Uhbc$W=)Qh|Yw.N");
 			logger.Log("|msbnr$SS~x^hW6tf%3j");

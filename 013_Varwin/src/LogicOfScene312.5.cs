@@ -20,10 +20,8 @@ namespace Varwin
 	/// <summary>
 	/// LogicOfScene312
 	/// </summary>
-	public class LogicOfScene312 : SceneLogic
+	public partial class LogicOfScene312 : SceneLogic
 	{
-		private LogicVariable Kakoi_rezhim;
-		private LogicVariable Kolichestvo_sobrannikh_modelei;
 		/// <summary>
 		/// Обработчик события "При соединении"
 		/// </summary>

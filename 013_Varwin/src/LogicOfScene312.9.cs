@@ -90,7 +90,7 @@ namespace Varwin
         }
 
         /// <summary>
-        /// These grab handlers set object 48, 47 or 44 to the In obstacle mode. Each handler always
+        /// These grab handlers set object 48, 47 or 44 to the No obstacle mode. Each handler always
         /// sets its own object, whichever hand or sender fired it.
         /// </summary>
         private IEnumerator OnObjectGrabbedHandler1(object hand, Wrapper sender)
@@ -99,7 +99,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("38889628809f411b80d1a96d5e8e127e");
             
             logger.Log("263b7727c9c5414ebeac33f118b98777");
-            ((dynamic)Collection.Get(48).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.In;
+            ((dynamic)Collection.Get(48).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -110,7 +110,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("8a8f93d24b9a42b7a88cc4f4cf0b9559");
             
             logger.Log("f40a707a8b9c41dd9ee9851df05ccb4e");
-            ((dynamic)Collection.Get(47).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.In;
+            ((dynamic)Collection.Get(47).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -121,7 +121,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("26f21ebc6a444d96bfef9032420639e3");
             
             logger.Log("3689bf96fe5e46abacc45be679c180dd");
-            ((dynamic)Collection.Get(44).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.In;
+            ((dynamic)Collection.Get(44).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }

@@ -196,7 +196,7 @@ namespace Varwin
 			logger.Log("wKc}hh.=?Zoz!OeLDB9M");
 			Collection.Get(59).Activate();
 			logger.Log("pM}-vH.XS_08LrbA2:_A");
-			Collection.Get(59).GetBehaviour<InteractionBehaviour>().UsingSetter = InteractionBehaviour.Using.Unusable;
+			Collection.Get(59).GetBehaviour<InteractionBehaviour>().UsingSetter = InteractionBehaviour.Using.NotUsable;
 			logger.Log("kDcPey,L03AD*9(z@gKJ");
 			Collection.Get(21).Deactivate();
 			logger.Log("rF`@d0:7;a!dK{YeTE/e");
