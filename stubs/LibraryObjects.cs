@@ -60,7 +60,7 @@ namespace Varwin.Types
         {
         }
 
-        public void Play() => PlayerLoop.Report($"sound {GameObject.name} played");
+        public void Play() => PlayerLoop.Report($"{GameObject.name} played");
     }
 
     public class PointerSettingsWrapper : Wrapper

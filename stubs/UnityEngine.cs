@@ -19,7 +19,6 @@ namespace UnityEngine
     public class GameObject : Object
     {
         private readonly List<Component> components = new List<Component>();
-        private bool awoken;
 
         public GameObject(string name)
         {
@@ -35,33 +34,34 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
-            if (value && !awoken)
-            {
-                awoken = true;
-                foreach (var component in components.ToList())
-                    PlayerLoop.Call(component, "Awake");
-            }
+            foreach (var component in components.ToList())
+                Awake(component);
         }
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T();
-            component.gameObject = this;
+            var component = new T { gameObject = this };
             components.Add(component);
-            if (activeSelf)
-            {
-                awoken = true;
-                PlayerLoop.Call(component, "Awake");
-            }
+            Awake(component);
             return component;
         }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+
+        private void Awake(Component component)
+        {
+            if (!activeSelf || component.awoken)
+                return;
+            component.awoken = true;
+            PlayerLoop.Call(component, "Awake");
+        }
     }
 
     public class Component : Object
     {
+        internal bool awoken;
         public GameObject gameObject { get; internal set; }
+        public new string name => gameObject.name;
         public Transform transform => gameObject.transform;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
