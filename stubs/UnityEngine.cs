@@ -99,7 +99,7 @@ namespace UnityEngine
         internal double ResumeAt;
         internal double SteppedAt = -1;
         internal List<Coroutine> Waiters = new List<Coroutine>();
-        public bool Done { get; internal set; }
+        internal bool Done;
     }
 
     public class WaitForSecondsRealtime
@@ -281,7 +281,6 @@ namespace UnityEngine
 
     public struct Vector2
     {
-        public float x, y;
     }
 
     public struct Vector3

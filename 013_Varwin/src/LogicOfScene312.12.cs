@@ -12,7 +12,7 @@ namespace Varwin
 			var logger = BlocklyLogger.EnterScope("iGKj,M7%#6njR]3veeDg");
 			logger.Log("BPb|=}saU,7nDIER*MXR");
 			logger.Log("SF0))(zEb[2F!#(Gj92b");
-			// The timer and the counter start from zero so that StartupRoutine2 and StartupRoutine4 count from a clean
+			// The timer and the counter start from zero so that StartupRoutine2 and 4 count from a clean
 			// state.
 			Taimer.Value = 0;
 			logger.Log("(`t^n9a1d{V/Z%g]KkR7");
