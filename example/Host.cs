@@ -43,7 +43,7 @@ public class Host
         var before = Snapshot();
         Logic = new GameObject("LogicOfScene312").AddComponent<LogicOfScene312>();
         Logic.Launch();
-        ReportChanges(before);
+        ReportChanges(before, Snapshot());
     }
 
     public static void Main()
@@ -70,7 +70,7 @@ public class Host
         {
             PlayerLoop.Report("error: " + (exception.InnerException ?? exception).Message);
         }
-        ReportChanges(before);
+        ReportChanges(before, Snapshot());
     }
 
     private void Run(string[] words)
@@ -197,18 +197,19 @@ public class Host
     private static void SetField(object target, string field, object value) =>
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
 
+    /// <summary>Each object's line and each variable that has a value, by name.</summary>
     private Dictionary<string, string> Snapshot()
     {
-        var state = Objects.ToDictionary(o => o.Value.GameObject.name, o => Describe(o.Value));
-        foreach (var variable in Logic?.Variables ?? new List<SceneLogic.LogicVariable>())
-            state[variable.Name] = Convert.ToString((object)variable.Value, CultureInfo.InvariantCulture);
+        var state = Objects.Values.ToDictionary(w => w.GameObject.name, w => $"{w.GameObject.name}: {Describe(w)}");
+        foreach (var variable in Logic?.Variables.Where(v => v.Value != null) ?? Enumerable.Empty<SceneLogic.LogicVariable>())
+            state[variable.Name] = $"{variable.Name} = {Convert.ToString((object)variable.Value, CultureInfo.InvariantCulture)}";
         return state;
     }
 
-    private void ReportChanges(Dictionary<string, string> before)
+    private static void ReportChanges(Dictionary<string, string> before, Dictionary<string, string> after)
     {
-        foreach (var entry in Snapshot().Where(e => (before.GetValueOrDefault(e.Key) ?? "") != e.Value))
-            PlayerLoop.Report(Objects.Values.Any(w => w.GameObject.name == entry.Key) ? $"{entry.Key}: {entry.Value}" : $"{entry.Key} = {entry.Value}");
+        foreach (var line in after.Where(e => before.GetValueOrDefault(e.Key) != e.Value).Select(e => e.Value))
+            PlayerLoop.Report(line);
     }
 
     private static string Describe(Wrapper wrapper)
