@@ -162,7 +162,7 @@ public class Host
         for (var id = 201; id <= 207; id++)
             Place<PlugPoint>(id, true, g => new PlugPointWrapper(g));
         foreach (var id in new[] { 7, 19, 125, 129, 131 })
-            Place(id, "panel", id != 19, g => new PanelWrapper(g));
+            Place(id, "panel", id != 19, g => new PanelWrapper(g) { IsOpen = id == 19 });
         Place(123, "text", true, g => new TextWrapper(g));
         foreach (var id in new[] { 40, 42, 119, 135 })
             Place(id, "sound", id != 135, g => new SoundWrapper(g));

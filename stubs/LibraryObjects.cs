@@ -12,7 +12,7 @@ namespace Varwin.Types
         {
         }
 
-        public bool IsOpen { get; private set; }
+        public bool IsOpen { get; set; }
         public string PanelText { get; set; } = "";
 
         /// <summary>Raised when an open panel closes.</summary>

@@ -89,7 +89,7 @@ public class SceneLogicTests
     {
         var scene = Control();
         Assert.Equal("Контроль", scene.Variable("Kakoi_rezhim"));
-        Assert.True(scene.Shown(Parts) && scene.Shown(43, 19));
+        Assert.True(scene.Shown(Parts) && scene.Shown(43, 19) && scene.Open(19));
         scene.Run("wait 3");
         Assert.Equal("Время: 4", ((PanelWrapper)scene.Host.Objects[19]).PanelText);
 
