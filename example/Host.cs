@@ -68,7 +68,7 @@ public class Host
         }
         catch (Exception exception)
         {
-            PlayerLoop.Report("error: " + (exception.InnerException ?? exception).Message);
+            Debug.LogError((exception.InnerException ?? exception).Message);
         }
         ReportChanges(before, Snapshot());
     }
