@@ -100,9 +100,9 @@ public class SceneLogicTests
         Assert.Contains("135 sound played", scene.Output);
         Assert.Equal("Сброс режима", scene.Variable("Kakoi_rezhim"));
         Assert.Equal("Оценка - Отлично)", scene.Text(123));
-        var time = scene.Variable("Taimer");
+        var (time, count) = (scene.Variable("Taimer"), scene.Variable(Count));
         scene.Run("wait 5");
-        Assert.Equal(time, scene.Variable("Taimer"));
+        Assert.Equal((time, count), (scene.Variable("Taimer"), scene.Variable(Count)));
     }
 
     [Fact]

@@ -37,7 +37,7 @@ namespace Varwin
 				yield return StartCoroutine(((dynamic)Collection.Get(123)).Text(Kolichestvo_sobrannikh_modelei.Value.ToString()));
 				logger.Log("eIF(,k*d_9!]#V{?Zk$*");
 				// Count of 28 or more assembled models is the target; at that point the assembled
-				// flag is raised, which StartupRoutine4 consumes on its next pass.
+				// flag is raised and kept raised, and StartupRoutine4 consumes it once.
 				if (VCompare.NotEmpty(VCompare.GreaterOrEquals(Kolichestvo_sobrannikh_modelei.Value, 28)))
 				{
 					logger.Log("_DO#XG1uiW7miTyHy]aF");
@@ -100,12 +100,13 @@ namespace Varwin
 					Kolichestvo_sobrannikh_modelei.Value += 1;
 					logger.Log("([8p7@8*;poP4|rM]5+H");
 					// The three panels open one after another, each waiting for its 0.5 s
-					// animation, so the flag is not rechecked until all are open.
+					// animation; then the loop ends, as StartupRoutine2 raises the flag again.
 					yield return StartCoroutine(((dynamic)Collection.Get(125)).OpenPanelWithAnimation(0.5f));
 					logger.Log("f`0qKsoLSfATF8A=IW}#");
 					yield return StartCoroutine(((dynamic)Collection.Get(129)).OpenPanelWithAnimation(0.5f));
 					logger.Log("ezm#<G9xC;Yo+fgv^z_[");
 					yield return StartCoroutine(((dynamic)Collection.Get(131)).OpenPanelWithAnimation(0.5f));
+					break;
 				}
 				logger.Log("fr6*MpBIE8l9Z58_!SW}");
 				yield return null;
