@@ -129,11 +129,12 @@ namespace Varwin
 			if (VCompare.NotEmpty(VCompare.Equals(Model_sobrana.Value, true)))
 			{
 				logger.Log("-](9+csmPHccefg=e9aa");
-				// Waits one frame before loading the next scene. Nothing after this check exits,
-				// so once the load is requested the code below still runs: the model shrinks, the
-				// panel closes and the reset coroutine runs.
+				// Waits one frame before loading the next scene, then ends, so the model, the
+				// panel and the round stay as they are.
 				yield return null;
 				Scene.Load("dffe5058-fbf0-43b1-83a5-370be52066d6");
+				BlocklyLogger.ExitScope(logger);
+				yield break;
 			}
 			logger.Log("-V]eM]ewPb)xGZc97rMj");
 			// Animates the model to 0.8 over 1 second and waits, so the model is hidden only after
