@@ -160,7 +160,7 @@ namespace Varwin {
             StartCoroutine(StartupRoutine2());
             StartCoroutine(StartupRoutine3());
             StartCoroutine(StartupRoutine4());
-            StartCoroutine(IF_ELSE(null));
+            StartCoroutine(GradeRoutine());
         }
     }
 }

@@ -30,9 +30,9 @@ namespace Varwin
 		/// Runs forever as a coroutine, re-checking every frame; the grade text is rewritten on
 		/// each pass once 28 or more models are assembled.
 		/// </summary>
-		IEnumerator IF_ELSE(BlocklyLogger logger)
+		IEnumerator GradeRoutine()
 		{
-			logger = BlocklyLogger.EnterScope("j{@kMEX3x9Z0f-Fs?:Ug"); // if/else
+			var logger = BlocklyLogger.EnterScope("j{@kMEX3x9Z0f-Fs?:Ug"); // if/else
 			logger.Log("{SK}T;|CtXvanxd?Yeya"); // If
 			while (true)
 			{
