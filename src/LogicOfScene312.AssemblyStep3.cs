@@ -27,38 +27,38 @@ namespace Varwin
     {
         private IEnumerator OnConnectHandler3(Wrapper point, Wrapper sender)
         {
-            IBlocklyLogger blockly__ = BlocklyLogger.EnterScope("D(}$`[5|F}w8|#ZCbRRa");
-            blockly__.Log("zb!hR}6Cb$-RA-Jb~K%8");
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("D(}$`[5|F}w8|#ZCbRRa");
+            logger.Log("zb!hR}6Cb$-RA-Jb~K%8");
             // Both the sender and object 69 must report connected; a single joined part changes
             // nothing.
             if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(69)).IsConnected())))
             {
-                blockly__.Log("|+dp4tFX.k#VU#`#:](W");
+                logger.Log("|+dp4tFX.k#VU#`#:](W");
                 // Runs on every handler call that passes the check, so repeated connect events add
                 // more than one.
                 Kolichestvo_sobrannikh_modelei.Value = VMath.Sum(Kolichestvo_sobrannikh_modelei.Value, 1);
-                blockly__.Log("TP1GUrc)crND.u9+C=j2");
+                logger.Log("TP1GUrc)crND.u9+C=j2");
                 Collection.Get(44).Deactivate();
-                blockly__.Log("GbQHL-hg$Iezq`wAb!dc");
+                logger.Log("GbQHL-hg$Iezq`wAb!dc");
                 Collection.Get(96).Activate();
-                blockly__.Log("?e*NiuuELs@4+-FFu)/~");
+                logger.Log("?e*NiuuELs@4+-FFu)/~");
                 // The marker move and hint swap happen only when the mode variable equals
                 // "Обучение"; any other value skips them.
                 if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
                 {
-                    blockly__.Log("H-bUuBM$rUXh7YHkZpt1");
+                    logger.Log("H-bUuBM$rUXh7YHkZpt1");
                     ((dynamic)Collection.Get(46).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
-                    blockly__.Log("CMA/iP}eRfFQY74i!h(-");
+                    logger.Log("CMA/iP}eRfFQY74i!h(-");
                     Collection.Get(46).Activate();
-                    blockly__.Log("eh@U$b5XQ=nqkrVwNYwh");
+                    logger.Log("eh@U$b5XQ=nqkrVwNYwh");
                     Collection.Get(140).Deactivate();
-                    blockly__.Log("j,3K@*{?ORb*bVPJK!67");
+                    logger.Log("j,3K@*{?ORb*bVPJK!67");
                     Collection.Get(142).Activate();
                 }
             }
             // Closes the logger scope opened at entry on every path, since the method has no early
             // exit.
-            BlocklyLogger.ExitScope(blockly__);
+            BlocklyLogger.ExitScope(logger);
             yield break;
         }
     }
