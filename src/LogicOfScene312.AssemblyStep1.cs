@@ -21,7 +21,7 @@ public partial class LogicOfScene312 : SceneLogic
         logger.Log("Rw$2Y8Gqo0$DbAF#T/9u");
         // Both the sender and object 74 must report connected; if either is not, nothing changes
         // and only the scope is closed.
-        if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(74)).IsConnected())))
+        if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(74).IsConnected())))
             {
                 logger.Log("=jY$M%=$v{#g]?(KP-AA");
                 // Counts one more assembled model each time this handler passes the check, so
@@ -42,7 +42,7 @@ public partial class LogicOfScene312 : SceneLogic
                 if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
                 {
                     logger.Log("lhqTpSj$~@IT;tOd/?o6");
-                    ((dynamic)Collection.Get(47).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
+                    Collection.Get(47).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
                     logger.Log("K}nqM%YO#+m(e=CKYtRc");
                     Collection.Get(47).Activate();
                     logger.Log("9ko$%pCV+@iL1r2I)e6D");

@@ -35,7 +35,7 @@ namespace Varwin
 			
 			// The count only advances when both the sending connection point and object 61 report
 			// being connected; a connection on one side alone leaves the scene unchanged.
-			var block1 = VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(61)).IsConnected()));
+			var block1 = VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(61).IsConnected()));
 			var blockRes = block1;
 			if (blockRes == true)
 			{
@@ -65,7 +65,7 @@ namespace Varwin
 				{
 				    logger.Log("0_JcOkH9Ro:q7Ov;b_`U");
 					{
-						((dynamic)Collection.Get(44).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
+						Collection.Get(44).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
 						logger.Log("f/W`(M:8x7J)2Ulgo[a`");
 					}
 					

@@ -31,7 +31,7 @@ namespace Varwin
             logger.Log("zb!hR}6Cb$-RA-Jb~K%8");
             // Both the sender and object 69 must report connected; a single joined part changes
             // nothing.
-            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(69)).IsConnected())))
+            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(69).IsConnected())))
             {
                 logger.Log("|+dp4tFX.k#VU#`#:](W");
                 // Runs on every handler call that passes the check, so repeated connect events add
@@ -47,7 +47,7 @@ namespace Varwin
                 if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
                 {
                     logger.Log("H-bUuBM$rUXh7YHkZpt1");
-                    ((dynamic)Collection.Get(46).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
+                    Collection.Get(46).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
                     logger.Log("CMA/iP}eRfFQY74i!h(-");
                     Collection.Get(46).Activate();
                     logger.Log("eh@U$b5XQ=nqkrVwNYwh");

@@ -28,7 +28,7 @@ namespace Varwin
 			logger.Log("gFK8=yCDUt~P}BGR~;O.");
 			// Counts only when both the sender and object 102 report being connected; if either is
 			// not, nothing changes.
-			if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(102)).IsConnected())))
+			if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(102).IsConnected())))
 			{
 				logger.Log("j.Mnz?S^#n+C^m829.ud");
 				// Adds one per qualifying connect event, so the same pair raising it twice counts
@@ -39,7 +39,7 @@ namespace Varwin
 				if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
 				{
 					logger.Log("zT-Bt:,oHD6x6{ha.mLl");
-					((dynamic)Collection.Get(45).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
+					Collection.Get(45).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
 
 					logger.Log("!KI0@?.;+@]fySpp}C^E");
 					Collection.Get(45).Activate();

@@ -20,7 +20,7 @@ namespace Varwin
             blocklyLogger.Log("EtrgGvUt~/0(NWZdq2@Q");
             // Both the sender and object 104 must report a connection; if either does not, nothing
             // is counted or shown.
-            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(104)).IsConnected())))
+            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(104).IsConnected())))
             {
                 blocklyLogger.Log("Zf*3Q$@JPx7!UIa?Ay@,");
                 // The count of assembled models grows by one for each qualifying connect event.
@@ -30,7 +30,7 @@ namespace Varwin
                 if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
                 {
                     blocklyLogger.Log("u)%RkxZ2SzQ(QL`7Jh0J");
-                    ((dynamic)Collection.Get(26).GetBehaviour<MotionBehaviour>()).TeleportTo(Collection.Get(35));
+                    Collection.Get(26).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
                     blocklyLogger.Log("RqoPe;eLI2]+{XhNCmSb");
                     // The guide is teleported before being activated.
                     Collection.Get(26).Activate();

@@ -21,7 +21,7 @@ namespace Varwin
             blocklyScope.Log("AifE?a`-w!{!?moZ;o$8");
             // Counts only when both the sender and collection object 39 report connected; a single
             // connected end changes nothing.
-            if (VCompare.NotEmpty((VCompare.NotEmpty(((dynamic) sender).IsConnected()) && VCompare.NotEmpty(((dynamic) Collection.Get(39)).IsConnected()))))
+            if (VCompare.NotEmpty((VCompare.NotEmpty(((dynamic) sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(39).IsConnected()))))
             {
                 blocklyScope.Log("BroS8jGs}bJ2KLw8ws(B");
                 // Incremented once per handler run that passes the check, so repeated connect
@@ -38,7 +38,7 @@ namespace Varwin
                 if (VCompare.NotEmpty(VCompare.Equals((Kakoi_rezhim.Value), "Обучение")))
                 {
                     blocklyScope.Log("9?xI8%)4$nQ{1|g]fQ$p");
-                    ((dynamic) Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).TeleportTo(Collection.Get(35));
+                    Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().TeleportTo(Collection.Get(35));
                     blocklyScope.Log(":{e]hcgYDJ*DB}yigPDp");
                     Collection.Get(26).Deactivate();
                     blocklyScope.Log(":)aS{,-NKOT/-#2bc?Z?");

@@ -35,7 +35,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("c63fe643aed84a038c8118cac20a7488");
             
             logger.Log("bd5b47d82c83416e9cb92f8e6c276926");
-            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(((dynamic)Collection.Get(112)).IsConnected())))
+            if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(112).IsConnected())))
             {
                 
                 logger.Log("b15c03e6849d48f1a52bb934ed6b4f95");
@@ -55,7 +55,7 @@ namespace Varwin
                     logger.Log("fb9201ad42d247ceb9d55e720fa89d59");
                     // Waits for the panel animation on object 129 to finish, so objects 121 and
                     // 148 switch only after the panel is open.
-                    yield return this.StartCoroutine(((dynamic)Collection.Get(129)).OpenPanelWithAnimation(1));
+                    yield return this.StartCoroutine(Collection.Get(129).OpenPanelWithAnimation(1));
                     
                     logger.Log("824e0f35417e42ad863bfca23dd4ec0b");
                     Collection.Get(121).Activate();
@@ -83,7 +83,7 @@ namespace Varwin
             {
                 
                 logger.Log("f7f73e50a6b34defac80a8d080b3b7b1");
-                ((dynamic)Collection.Get(40)).Play();
+                Collection.Get(40).Play();
             }
             BlocklyLogger.ExitScope(logger);
             yield break;
@@ -99,7 +99,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("38889628809f411b80d1a96d5e8e127e");
             
             logger.Log("263b7727c9c5414ebeac33f118b98777");
-            ((dynamic)Collection.Get(48).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(48).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -110,7 +110,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("8a8f93d24b9a42b7a88cc4f4cf0b9559");
             
             logger.Log("f40a707a8b9c41dd9ee9851df05ccb4e");
-            ((dynamic)Collection.Get(47).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(47).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -121,7 +121,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("26f21ebc6a444d96bfef9032420639e3");
             
             logger.Log("3689bf96fe5e46abacc45be679c180dd");
-            ((dynamic)Collection.Get(44).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(44).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }

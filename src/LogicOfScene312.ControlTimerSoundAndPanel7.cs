@@ -14,11 +14,11 @@ namespace Varwin
             logger.Log("v.:p,KLqlAf6`1|IN@u=");
             // Only "Контроль" mode runs this block; in any other mode the handler only logs and
             // exits.
-            if ((dynamic)(VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Контроль"))))
+            if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Контроль")))
             {
                 logger.Log("Sx-oLg%VE;4rIOMq9I#O");
                 // Waits for the 0.5 s close animation to finish before the task objects appear.
-                yield return StartCoroutine(((dynamic)Collection.Get(125)).ClosePanelWithAnimation(0.5F));
+                yield return StartCoroutine(Collection.Get(125).ClosePanelWithAnimation(0.5F));
                 logger.Log("K56Qafc`M5RmHp#pw9D%");
                 Collection.Get(19).Activate();
                 logger.Log("%;2VaeiMRw~5q*;a/_a0");
@@ -43,21 +43,21 @@ namespace Varwin
             logger.Log("!.kiZRvC}9^iJ4;u)F?0");
             // The mode is checked a second time because the first block yields while the panel
             // closes; the timer starts only after the task objects are shown.
-            if ((dynamic)(VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Контроль"))))
+            if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Контроль")))
             {
                 logger.Log("[+?Ar+CXc~Z`v{[vf$o;");
                 Taimer.Value = 0;
                 logger.Log("AsaMQUtY5gw*?E/!v8m#");
                 // Loops until Model_sobrana becomes false-inequal; if it is already true here, the
                 // timer stays at 0 and the panel text is not updated.
-                while ((dynamic)(VCompare.Equals(Model_sobrana.Value, false)))
+                while (VCompare.Equals(Model_sobrana.Value, false))
                 {
                     logger.Log("G15`J@%!Q]s0A.,]N2Mw");
                     // One increment per loop pass, so after 3 passes Taimer is 3 and the panel
                     // reads "Время: 3".
                     Taimer.Value = VMath.Sum(Taimer.Value, 1);
                     logger.Log("7OV1#TP_{M_p2$c/|zz/");
-                    ((dynamic)Collection.Get(19)).PanelText = VString.Concat("Время: ", Taimer.Value);
+                    Collection.Get(19).PanelText = VString.Concat("Время: ", Taimer.Value);
                     logger.Log(")MBo+4CG`J/5,.9x6N8I");
                     // Realtime wait is unaffected by Time.timeScale, so the count tracks
                     // wall-clock seconds even if the scene is paused or slowed.
@@ -71,7 +71,7 @@ namespace Varwin
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("d?]7c;zg[,;I^#!ogos.");
             logger.Log("~ekug[(mX@wSx%o{xu#B");
-            ((dynamic)Collection.Get(119)).Play();
+            Collection.Get(119).Play();
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -80,7 +80,7 @@ namespace Varwin
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("/TFJ8},w9j0u66ph(vQ`");
             logger.Log("c={52}Qp$b93)B/Tm1M8");
-            yield return StartCoroutine(((dynamic)Collection.Get(7)).ClosePanelWithAnimation(0.5F));
+            yield return StartCoroutine(Collection.Get(7).ClosePanelWithAnimation(0.5F));
             BlocklyLogger.ExitScope(logger);
         }
 
@@ -89,7 +89,7 @@ namespace Varwin
             IBlocklyLogger logger = BlocklyLogger.EnterScope("*w!)fF_DP5L?kj3N1Pmy");
             logger.Log("b}1(.]]`lKgdUmfdT%G@");
             // Same as the handler above: closes panel 7 with a 0.5 s animation.
-            yield return StartCoroutine(((dynamic)Collection.Get(7)).ClosePanelWithAnimation(0.5F));
+            yield return StartCoroutine(Collection.Get(7).ClosePanelWithAnimation(0.5F));
             BlocklyLogger.ExitScope(logger);
         }
     }

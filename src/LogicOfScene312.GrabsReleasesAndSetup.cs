@@ -16,7 +16,7 @@ namespace Varwin {
             // must not skip ExitScope, or the logging scope stays open.
             var logger = BlocklyLogger.EnterScope("?,D#MtUPMR*R|v,?m`/C");
             logger.Log("~qVix+_Z[(}*|;7ze[f+");
-            ((dynamic)Collection.Get(46).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(46).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -24,7 +24,7 @@ namespace Varwin {
         private IEnumerator OnObjectGrabbedHandler5(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("cv4l$bj}+#)9[17vH@7L");
             logger.Log("YdteTD{tz3g0f`iP!*77");
-            ((dynamic)Collection.Get(45).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(45).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -32,7 +32,7 @@ namespace Varwin {
         private IEnumerator OnObjectGrabbedHandler6(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("%0S(D=vrS$*mCL4K$4k]");
             logger.Log(";f{vMBT/dIO@2NYU!i-4");
-            ((dynamic)Collection.Get(26).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(26).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -40,7 +40,7 @@ namespace Varwin {
         private IEnumerator OnObjectGrabbedHandler7(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("#0#6wOo?]`]*^O4T#^Hf");
             logger.Log("~eX~@~.|U}oy$_CDsI*(");
-            ((dynamic)Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
+            Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.No;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -52,7 +52,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler1(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("n#xRX%m~LJ8XYLv]v]G1");
             logger.Log("6KepZ|_UK~L[kp(iIYg~");
-            ((dynamic)Collection.Get(48).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(48).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -60,7 +60,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler2(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("5eA!*mC**F}FM8qM0Iej");
             logger.Log("/J]$n)j;vdf]s]v|`k_Y");
-            ((dynamic)Collection.Get(47).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(47).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -68,7 +68,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler3(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("Oz9yu/~E~F0{)DV9VWs[");
             logger.Log("pRRw;If*J4vf1NzB2zQg");
-            ((dynamic)Collection.Get(44).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(44).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -76,7 +76,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler4(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("vJ*Y]|D]vp)bM_|8-V$P");
             logger.Log("/5lGyBC%D{p8YVB[i^_T");
-            ((dynamic)Collection.Get(46).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(46).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -84,7 +84,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler5(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("84;X]Nw%__Sw=wsBaxEv");
             logger.Log("12pU4L]lxig%#nL87O/c");
-            ((dynamic)Collection.Get(45).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(45).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -92,7 +92,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler6(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("^i5cusGa~jg7OP`7hn2N");
             logger.Log("GErBCt3^5]Wf#e^mop{_");
-            ((dynamic)Collection.Get(26).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(26).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -100,7 +100,7 @@ namespace Varwin {
         private IEnumerator OnObjectUnGrabbedHandler7(object hand, Wrapper sender) {
             var logger = BlocklyLogger.EnterScope("y~q)9m,d%X?)H^GV))_%");
             logger.Log("2EwF?v*@xYiU*_AQhI;k");
-            ((dynamic)Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
+            Collection.Get(25).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Yes;
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -115,7 +115,7 @@ namespace Varwin {
             // disconnect state. On an empty state the handler only logs entry and exits.
             if (VCompare.NotEmpty(((dynamic)sender).CanDisconnectState())) {
                 logger.Log("I_-go^%2q!/-Hm#M5=,p");
-                ((dynamic)Collection.Get(42)).Play();
+                Collection.Get(42).Play();
             }
             BlocklyLogger.ExitScope(logger);
             yield break;
@@ -127,7 +127,7 @@ namespace Varwin {
             // Waits for the panel-opening coroutine to finish before leaving the logging scope, so
             // the scope spans the whole 0.5-second animation. This is the only handler here that
             // yields before ExitScope.
-            yield return StartCoroutine(((dynamic)Collection.Get(125)).OpenPanelWithAnimation(0.5f));
+            yield return StartCoroutine(Collection.Get(125).OpenPanelWithAnimation(0.5f));
             BlocklyLogger.ExitScope(logger);
         }
 

@@ -18,9 +18,9 @@ namespace Varwin
 			logger.Log("(`t^n9a1d{V/Z%g]KkR7");
 			Kolichestvo_sobrannikh_modelei.Value = 0;
 			logger.Log("qs64v{oI.js+J(va;Nez");
-			((dynamic)Collection.Get(2)).PointerSettings_0_BeginColor = new Color(0.1f, 0.8f, 0.99f, 1f);
+			Collection.Get(2).PointerSettings_0_BeginColor = new Color(0.1f, 0.8f, 0.99f, 1f);
 			logger.Log("FAG(cHd}JTiVM(_qox=(");
-			((dynamic)Collection.Get(2)).PointerSettings_0_PointerLenght = 100;
+			Collection.Get(2).PointerSettings_0_PointerLenght = 100;
 			BlocklyLogger.ExitScope(logger);
 			yield return null;
 		}
@@ -34,7 +34,7 @@ namespace Varwin
 				logger.Log("jd!78}d,5[i_%=_kQ0xO");
 				// The counter text is refreshed every pass and the loop waits for that update
 				// before checking the target.
-				yield return StartCoroutine(((dynamic)Collection.Get(123)).Text(Kolichestvo_sobrannikh_modelei.Value.ToString()));
+				yield return StartCoroutine(Collection.Get(123).Text(Kolichestvo_sobrannikh_modelei.Value.ToString()));
 				logger.Log("eIF(,k*d_9!]#V{?Zk$*");
 				// Count of 28 or more assembled models is the target; at that point the assembled
 				// flag is raised and kept raised, and StartupRoutine4 consumes it once.
@@ -46,13 +46,13 @@ namespace Varwin
 					if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Контроль")))
 					{
 						logger.Log("8|mo|iI3)9@:oy@8s1ui");
-						yield return StartCoroutine(((dynamic)Collection.Get(131)).OpenPanelWithAnimation(0.5f));
+						yield return StartCoroutine(Collection.Get(131).OpenPanelWithAnimation(0.5f));
 						logger.Log("ZLXJntQB)8s.1a41#uqe");
 						Collection.Get(121).Activate();
 						logger.Log("8.nsc;.d8vOH`:Rriw.|");
 						Collection.Get(135).Activate();
 						logger.Log("LbnO0^/.ag~#Q?jbvZ1s");
-						((dynamic)Collection.Get(135)).Play();
+						Collection.Get(135).Play();
 						logger.Log("RW)F:K25^go-P3P[kv@n");
 						// Switching the mode away from "Контроль" makes the result panel, item 121
 						// and effect 135 fire only once per control run.
@@ -70,15 +70,15 @@ namespace Varwin
 			var logger = BlocklyLogger.EnterScope("!%Y|XjN/H5(kJMai4h4I");
 			logger.Log("pLM0Ge2nG3+UdQrI!8|-");
 			logger.Log("]en?+2m!eFADtx.,CLdf");
-			((dynamic)Collection.Get(7)).ClosePanel();
+			Collection.Get(7).ClosePanel();
 			logger.Log("B#iVmFwQ,|]c8dgW^vRI");
-			((dynamic)Collection.Get(125)).ClosePanel();
+			Collection.Get(125).ClosePanel();
 			logger.Log(";`!d|~bJgB6PH_eOW^~Z");
-			((dynamic)Collection.Get(129)).ClosePanel();
+			Collection.Get(129).ClosePanel();
 			logger.Log("Xl~f:C*?8rPqyMOP-}Cw");
-			((dynamic)Collection.Get(131)).ClosePanel();
+			Collection.Get(131).ClosePanel();
 			logger.Log("Dhtkh8:PhFvA|kJDmC[:");
-			yield return StartCoroutine(((dynamic)Collection.Get(7)).OpenPanelWithAnimation(0.5f));
+			yield return StartCoroutine(Collection.Get(7).OpenPanelWithAnimation(0.5f));
 			BlocklyLogger.ExitScope(logger);
 			yield return null;
 		}
@@ -101,11 +101,11 @@ namespace Varwin
 					logger.Log("([8p7@8*;poP4|rM]5+H");
 					// The three panels open one after another, each waiting for its 0.5 s
 					// animation; then the loop ends, as StartupRoutine2 raises the flag again.
-					yield return StartCoroutine(((dynamic)Collection.Get(125)).OpenPanelWithAnimation(0.5f));
+					yield return StartCoroutine(Collection.Get(125).OpenPanelWithAnimation(0.5f));
 					logger.Log("f`0qKsoLSfATF8A=IW}#");
-					yield return StartCoroutine(((dynamic)Collection.Get(129)).OpenPanelWithAnimation(0.5f));
+					yield return StartCoroutine(Collection.Get(129).OpenPanelWithAnimation(0.5f));
 					logger.Log("ezm#<G9xC;Yo+fgv^z_[");
-					yield return StartCoroutine(((dynamic)Collection.Get(131)).OpenPanelWithAnimation(0.5f));
+					yield return StartCoroutine(Collection.Get(131).OpenPanelWithAnimation(0.5f));
 					break;
 				}
 				logger.Log("fr6*MpBIE8l9Z58_!SW}");

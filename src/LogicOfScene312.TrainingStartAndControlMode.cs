@@ -28,7 +28,7 @@ namespace Varwin
                 logger.Log("5DNv_L4N9zm7/_E3O5B,");
                 // The panel is closed before the objects change, and the 0.5 second animation must
                 // finish first.
-                yield return StartCoroutine(((dynamic)Collection.Get(125)).ClosePanelWithAnimation(0.5f));
+                yield return StartCoroutine(Collection.Get(125).ClosePanelWithAnimation(0.5f));
                 logger.Log("e!Dasz$E5=_rfDkb?_,@");
                 Collection.Get(121).Deactivate();
                 logger.Log("5C4RUO|6AI(-tO$MVF?+");

@@ -18,7 +18,7 @@ namespace Varwin.Types.Bulldozer3_2d901859801040ecbec4cac09faac678
             VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();
             // The cast throws if the first VarwinObject found, searching inactive children too, is
             // not a Bulldozer3; a missing one leaves the field null.
-            Bulldozer3_0 = (Types.Bulldozer3_2d901859801040ecbec4cac09faac678.Bulldozer3)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+            Bulldozer3_0 = (Bulldozer3)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
 
 
         }

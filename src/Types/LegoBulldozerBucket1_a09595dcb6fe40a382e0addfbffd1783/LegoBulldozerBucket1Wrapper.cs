@@ -21,7 +21,7 @@ namespace Varwin.Types.LegoBulldozerBucket1_a09595dcb6fe40a382e0addfbffd1783
             VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();		
             // Inactive children are included in the search, so the component is found even while
             // disabled; the cast fails if the first VarwinObject found is another type.
-            LegoBulldozerBucket1_0 = (Varwin.Types.LegoBulldozerBucket1_a09595dcb6fe40a382e0addfbffd1783.LegoBulldozerBucket1)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+            LegoBulldozerBucket1_0 = (LegoBulldozerBucket1)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
 		}
     }
 }

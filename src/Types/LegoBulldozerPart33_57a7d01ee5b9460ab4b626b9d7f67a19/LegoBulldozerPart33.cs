@@ -29,7 +29,7 @@ namespace Varwin.Types.LegoBulldozerPart33_57a7d01ee5b9460ab4b626b9d7f67a19 {
             // The cast throws InvalidCastException if the first VarwinObject found under the
             // descriptor is not a LegoBulldozerPart33; passing true also searches inactive
             // children.
-            LegoBulldozerPart33_0 = ((LegoBulldozerPart33)((Component)VarwinObjectDescriptor).GetComponentInChildren<VarwinObject>(true));
+            LegoBulldozerPart33_0 = (LegoBulldozerPart33)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
         }
     }
 }

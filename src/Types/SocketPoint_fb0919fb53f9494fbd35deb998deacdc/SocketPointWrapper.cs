@@ -46,9 +46,9 @@ namespace Varwin.Types.SocketPoint_fb0919fb53f9494fbd35deb998deacdc
             {
                 // Scene logic passes untyped values; anything that cannot be converted to bool is
                 // logged and ignored, leaving the current setting unchanged.
-                if (!Validation.ValidateAndConvert((dynamic)value, typeof(bool), out dynamic canConnectSetter))
+                if (!Validation.ValidateAndConvert(value, typeof(bool), out dynamic canConnectSetter))
                 {
-                    UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, (dynamic)value, nameof(CanConnectSetter)));
+                    UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, nameof(CanConnectSetter)));
                     return;
                 }
 
@@ -104,9 +104,9 @@ namespace Varwin.Types.SocketPoint_fb0919fb53f9494fbd35deb998deacdc
         {
             // The argument must convert to a Wrapper; on failure the error names parameter index 0
             // and no preview is shown.
-            if (!Validation.ValidateAndConvert((dynamic)wrapperPoint, typeof(Wrapper), out dynamic convertedWrapperPoint))
+            if (!Validation.ValidateAndConvert(wrapperPoint, typeof(Wrapper), out dynamic convertedWrapperPoint))
             {
-                UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, (dynamic)wrapperPoint, nameof(ShowPreview), 0));
+                UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, wrapperPoint, nameof(ShowPreview), 0));
                 return;
             }
 
