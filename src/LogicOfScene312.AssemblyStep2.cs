@@ -35,17 +35,13 @@ namespace Varwin
 			
 			// The count only advances when both the sending connection point and object 61 report
 			// being connected; a connection on one side alone leaves the scene unchanged.
-			var block1 = VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(61).IsConnected()));
-			var blockRes = block1;
-			if (blockRes == true)
+			if (VCompare.NotEmpty(VCompare.NotEmpty(((dynamic)sender).IsConnected()) && VCompare.NotEmpty(Collection.Get(61).IsConnected())))
 			{
 			    logger.Log("guPedC6r[ly`!(HzZu-K");
-				{
 			    // Runs once per qualifying connect event, so a repeated connect event with both
 			    // sides still connected adds to the count again.
 			    Kolichestvo_sobrannikh_modelei.Value = VMath.Sum(Kolichestvo_sobrannikh_modelei.Value, 1);
 			    logger.Log("2C%L+kY`]})F8,Kzy,v$");
-				}
 				
 				
 				Collection.Get(47).Deactivate();
@@ -59,15 +55,11 @@ namespace Varwin
 				
 				// Training-only steps run only when the mode variable equals "Обучение" exactly;
 				// any other value skips them.
-				var block2 = VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение"));
-				var blockRes2 = block2;
-				if (blockRes2 == true)
+				if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
 				{
 				    logger.Log("0_JcOkH9Ro:q7Ov;b_`U");
-					{
 						Collection.Get(44).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
 						logger.Log("f/W`(M:8x7J)2Ulgo[a`");
-					}
 					
 					
 					Collection.Get(44).Activate();
