@@ -58,8 +58,8 @@ namespace Varwin
 				if (VCompare.NotEmpty(VCompare.Equals(Kakoi_rezhim.Value, "Обучение")))
 				{
 				    logger.Log("0_JcOkH9Ro:q7Ov;b_`U");
-						Collection.Get(44).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
-						logger.Log("f/W`(M:8x7J)2Ulgo[a`");
+					Collection.Get(44).GetBehaviour<MotionBehaviour>().TeleportTo(Collection.Get(35));
+					logger.Log("f/W`(M:8x7J)2Ulgo[a`");
 					
 					
 					Collection.Get(44).Activate();
