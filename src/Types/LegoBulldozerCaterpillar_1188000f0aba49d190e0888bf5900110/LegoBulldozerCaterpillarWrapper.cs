@@ -8,7 +8,7 @@ namespace Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110
 	public partial class LegoBulldozerCaterpillarWrapper : global::Varwin.Wrapper
 	{
 		public readonly global::Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
-		public readonly global::Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110.LegoBulldozerCaterpillar LegoBulldozerCaterpillar_0;
+		public readonly LegoBulldozerCaterpillar LegoBulldozerCaterpillar_0;
 
 		public LegoBulldozerCaterpillarWrapper(GameObject gameObject) : base(gameObject)
 		{
@@ -17,7 +17,7 @@ namespace Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110
 			VarwinObjectDescriptor = gameObject.GetComponent<global::Varwin.Public.VarwinObjectDescriptor>();
 			// Passing true also finds inactive children. The cast throws if the first VarwinObject
 			// found is of another type.
-			LegoBulldozerCaterpillar_0 = (global::Varwin.Types.LegoBulldozerCaterpillar_1188000f0aba49d190e0888bf5900110.LegoBulldozerCaterpillar)VarwinObjectDescriptor.GetComponentInChildren<global::Varwin.Public.VarwinObject>(true);
+			LegoBulldozerCaterpillar_0 = (LegoBulldozerCaterpillar)VarwinObjectDescriptor.GetComponentInChildren<global::Varwin.Public.VarwinObject>(true);
 		}
 	}
 }
